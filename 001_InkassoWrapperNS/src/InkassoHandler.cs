@@ -7,8 +7,8 @@ using System.Net.Security;
 using InkassoWrapperNS.serv.inkasso.basic;
 using InkassoWrapperNS.serv.inkasso.iobs;
 using Newtonsoft.Json;
-using JSONTypes;
-using Types;
+using static InkassoWrapperNS.JSONTypes;
+using static InkassoWrapperNS.Types;
 
 namespace InkassoWrapperNS
 {
@@ -45,7 +45,6 @@ namespace InkassoWrapperNS
                 SendTimeout = new TimeSpan(0, 0, Convert.ToInt32(inkassoWSSettings.SendTimeout)),
                 BypassProxyOnLocal = false,
                 TransactionFlow = false,
-                HostNameComparisonMode = HostNameComparisonMode.StrongWildcard,
                 MaxBufferPoolSize = 104857600L,
                 MaxReceivedMessageSize = 104857600L,
                 MessageEncoding = WSMessageEncoding.Text,
@@ -72,7 +71,6 @@ namespace InkassoWrapperNS
             myBinding.Security.Mode = SecurityMode.TransportWithMessageCredential;
             myBinding.Security.Transport.ClientCredentialType = HttpClientCredentialType.None;
             myBinding.Security.Transport.ProxyCredentialType = HttpProxyCredentialType.None;
-            myBinding.Security.Transport.Realm = "";
             myBinding.Security.Message.ClientCredentialType = MessageCredentialType.UserName;
             // With a security context, the credentials are checked once per open channel and the
             // session token is reused for the calls made on that channel.

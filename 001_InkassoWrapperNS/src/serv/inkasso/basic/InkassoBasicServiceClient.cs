@@ -9,6 +9,7 @@ namespace InkassoWrapperNS.serv.inkasso.basic {
         public InkassoBasicServiceClient() {
         }
         
+#if NETFRAMEWORK
         public InkassoBasicServiceClient(string endpointConfigurationName) : 
                 base(endpointConfigurationName) {
         }
@@ -21,6 +22,7 @@ namespace InkassoWrapperNS.serv.inkasso.basic {
                 base(endpointConfigurationName, remoteAddress) {
         }
         
+#endif
         public InkassoBasicServiceClient(System.ServiceModel.Channels.Binding binding, System.ServiceModel.EndpointAddress remoteAddress) : 
                 base(binding, remoteAddress) {
         }

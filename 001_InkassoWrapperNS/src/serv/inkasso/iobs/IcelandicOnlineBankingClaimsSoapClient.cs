@@ -9,6 +9,7 @@ namespace InkassoWrapperNS.serv.inkasso.iobs {
         public IcelandicOnlineBankingClaimsSoapClient() {
         }
         
+#if NETFRAMEWORK
         public IcelandicOnlineBankingClaimsSoapClient(string endpointConfigurationName) : 
                 base(endpointConfigurationName) {
         }
@@ -21,6 +22,7 @@ namespace InkassoWrapperNS.serv.inkasso.iobs {
                 base(endpointConfigurationName, remoteAddress) {
         }
         
+#endif
         public IcelandicOnlineBankingClaimsSoapClient(System.ServiceModel.Channels.Binding binding, System.ServiceModel.EndpointAddress remoteAddress) : 
                 base(binding, remoteAddress) {
         }
