@@ -21,8 +21,38 @@ namespace InkassoWrapperNS
     public class InkassoHandler
     {
         private WSHttpBinding myBinding = null;
-        private InkassoBasicServiceClient BasicClient = null;
-        private IcelandicOnlineBankingClaimsSoapClient IOBSClient = null;
+        private DkWSSettings inkassoWSSettings = null;
+        private InkassoBasicServiceClient basicClient = null;
+        private IcelandicOnlineBankingClaimsSoapClient iobsClient = null;
+
+        // A WCF client cannot be opened again once it is closed, and a faulted one stays faulted,
+        // so each call gets a new client, with the same binding, address and credentials, in
+        // place of one that is closed or faulted.
+        private InkassoBasicServiceClient BasicClient
+        {
+            get
+            {
+                if (basicClient.State == CommunicationState.Closed || basicClient.State == CommunicationState.Faulted)
+                {
+                    basicClient.Abort();
+                    basicClient = NewBasicClient();
+                }
+                return basicClient;
+            }
+        }
+
+        private IcelandicOnlineBankingClaimsSoapClient IOBSClient
+        {
+            get
+            {
+                if (iobsClient.State == CommunicationState.Closed || iobsClient.State == CommunicationState.Faulted)
+                {
+                    iobsClient.Abort();
+                    iobsClient = NewIOBSClient();
+                }
+                return iobsClient;
+            }
+        }
 
 
         /// <summary>
@@ -33,7 +63,7 @@ namespace InkassoWrapperNS
         {
             // A null settings string makes JsonConvert throw here, so no client is built and the
             // handler cannot be constructed.
-            DkWSSettings inkassoWSSettings = Newtonsoft.Json.JsonConvert.DeserializeObject<DkWSSettings>(settings);
+            inkassoWSSettings = Newtonsoft.Json.JsonConvert.DeserializeObject<DkWSSettings>(settings);
 
             // One binding object is shared by both clients, so any change here applies to the
             // basic service and the IOBS service alike.
@@ -77,18 +107,28 @@ namespace InkassoWrapperNS
             myBinding.Security.Message.EstablishSecurityContext = true;
             myBinding.Security.Message.NegotiateServiceCredential = true;
 
+            basicClient = NewBasicClient();
+            iobsClient = NewIOBSClient();
+        }
+
+        private InkassoBasicServiceClient NewBasicClient()
+        {
             // Credentials must be set on the ChannelFactory before the first Open. WCF makes them
             // read-only once the factory is opened.
-            BasicClient = new InkassoBasicServiceClient(myBinding, new EndpointAddress(inkassoWSSettings.BasicURL));
-            BasicClient.ChannelFactory.Credentials.UserName.UserName = inkassoWSSettings.Username;
-            BasicClient.ChannelFactory.Credentials.UserName.Password = inkassoWSSettings.Password;
+            InkassoBasicServiceClient client = new InkassoBasicServiceClient(myBinding, new EndpointAddress(inkassoWSSettings.BasicURL));
+            client.ChannelFactory.Credentials.UserName.UserName = inkassoWSSettings.Username;
+            client.ChannelFactory.Credentials.UserName.Password = inkassoWSSettings.Password;
+            return client;
+        }
 
+        private IcelandicOnlineBankingClaimsSoapClient NewIOBSClient()
+        {
             // The IOBS client gets the same username and password as the basic client. Both
             // services must accept one account.
-            IOBSClient = new IcelandicOnlineBankingClaimsSoapClient(myBinding, new EndpointAddress(inkassoWSSettings.IOBSURL));
-            IOBSClient.ChannelFactory.Credentials.UserName.UserName = inkassoWSSettings.Username;
-            IOBSClient.ChannelFactory.Credentials.UserName.Password = inkassoWSSettings.Password;
-
+            IcelandicOnlineBankingClaimsSoapClient client = new IcelandicOnlineBankingClaimsSoapClient(myBinding, new EndpointAddress(inkassoWSSettings.IOBSURL));
+            client.ChannelFactory.Credentials.UserName.UserName = inkassoWSSettings.Username;
+            client.ChannelFactory.Credentials.UserName.Password = inkassoWSSettings.Password;
+            return client;
         }
 
 
@@ -138,7 +178,7 @@ namespace InkassoWrapperNS
             finally
             {
                 // Close runs only from the Opened state. A client that failed while opening or
-                // calling is left in whatever state it reached.
+                // calling is left in whatever state it reached, and the next call gets a new one.
                 if (IOBSClient.State == CommunicationState.Opened) IOBSClient.Close();
             }
             return res;
@@ -547,7 +587,7 @@ namespace InkassoWrapperNS
                 {
                     BasicClient.Open();
                 }
-                (res as DkInkassoQueryResult).RequestResult = JsonConvert.SerializeObject(BasicConverters.ConvertInkassoServiceAddPaymentResultToDkInkassoServiceAddPaymentResult(BasicClient.AddFinalPayment(claimkey, Convert.ToDecimal(paymentInput.Amount), Convert.ToDecimal(paymentInput.SplitCoef))));
+                (res as DkInkassoQueryResult).RequestResult = JsonConvert.SerializeObject(BasicConverters.ConvertInkassoServiceAddPaymentResultToDkInkassoServiceAddPaymentResult(BasicClient.AddPayment(claimkey, Convert.ToDecimal(paymentInput.Amount), Convert.ToDecimal(paymentInput.SplitCoef))));
                 (res as DkInkassoQueryResult).Success = true;
             }
             catch (Exception e)
