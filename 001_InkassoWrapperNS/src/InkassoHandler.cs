@@ -177,8 +177,8 @@ namespace InkassoWrapperNS
             }
             finally
             {
-                // Close runs only from the Opened state. A client that failed while opening or
-                // calling is left in whatever state it reached, and the next call gets a new one.
+                // Close runs only from the Opened state. A client that faulted while opening or
+                // calling is aborted and replaced as IOBSClient is read here.
                 if (IOBSClient.State == CommunicationState.Opened) IOBSClient.Close();
             }
             return res;
