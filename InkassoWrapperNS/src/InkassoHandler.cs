@@ -153,7 +153,7 @@ namespace InkassoWrapperNS
         /// </summary>
         public IDkInkassoQueryResult CreateClaim(string input)
         {
-            IDkInkassoQueryResult res = new DkInkassoQueryResult();
+            DkInkassoQueryResult res = new DkInkassoQueryResult();
             try
             {
                 DkClaim claim = Newtonsoft.Json.JsonConvert.DeserializeObject<DkClaim>(input);
@@ -167,13 +167,13 @@ namespace InkassoWrapperNS
                     IOBSClient.Open();
                 }
 
-                (res as DkInkassoQueryResult).RequestResult = JsonConvert.SerializeObject(IOBSConverters.ConvertClaimOperationResultToDkClaimOperationResult(IOBSClient.CreateClaim(internalClaim)));
-                (res as DkInkassoQueryResult).Success = true;
+                res.RequestResult = JsonConvert.SerializeObject(IOBSConverters.ConvertClaimOperationResultToDkClaimOperationResult(IOBSClient.CreateClaim(internalClaim)));
+                res.Success = true;
             }
             catch (Exception e)
             {
-                (res as DkInkassoQueryResult).ErrorMessage = GetAllMessageInfo(e);
-                (res as DkInkassoQueryResult).Success = false;
+                res.ErrorMessage = GetAllMessageInfo(e);
+                res.Success = false;
             }
             finally
             {
@@ -190,7 +190,7 @@ namespace InkassoWrapperNS
         /// </summary>
         public IDkInkassoQueryResult CreateClaims(string input)
         {
-            IDkInkassoQueryResult res = new DkInkassoQueryResult();
+            DkInkassoQueryResult res = new DkInkassoQueryResult();
             try
             {
                 DkClaimList dkClaimList = Newtonsoft.Json.JsonConvert.DeserializeObject<DkClaimList>(input);
@@ -201,13 +201,13 @@ namespace InkassoWrapperNS
                 {
                     IOBSClient.Open();
                 }
-                (res as DkInkassoQueryResult).RequestResult = IOBSClient.CreateClaims(internalClaims);
-                (res as DkInkassoQueryResult).Success = true;
+                res.RequestResult = IOBSClient.CreateClaims(internalClaims);
+                res.Success = true;
             }
             catch (Exception e)
             {
-                (res as DkInkassoQueryResult).ErrorMessage = GetAllMessageInfo(e);
-                (res as DkInkassoQueryResult).Success = false;
+                res.ErrorMessage = GetAllMessageInfo(e);
+                res.Success = false;
             }
             finally
             {
@@ -222,7 +222,7 @@ namespace InkassoWrapperNS
         /// </summary>
         public IDkInkassoQueryResult AlterClaim(string input)
         {
-            IDkInkassoQueryResult res = new DkInkassoQueryResult();
+            DkInkassoQueryResult res = new DkInkassoQueryResult();
             try
             {
                 DkClaim claim = Newtonsoft.Json.JsonConvert.DeserializeObject<DkClaim>(input);
@@ -233,13 +233,13 @@ namespace InkassoWrapperNS
                 {
                     IOBSClient.Open();
                 }
-                (res as DkInkassoQueryResult).RequestResult = JsonConvert.SerializeObject(IOBSConverters.ConvertClaimOperationResultToDkClaimOperationResult(IOBSClient.AlterClaim(internalClaim)));
-                (res as DkInkassoQueryResult).Success = true;
+                res.RequestResult = JsonConvert.SerializeObject(IOBSConverters.ConvertClaimOperationResultToDkClaimOperationResult(IOBSClient.AlterClaim(internalClaim)));
+                res.Success = true;
             }
             catch (Exception e)
             {
-                (res as DkInkassoQueryResult).ErrorMessage = GetAllMessageInfo(e);
-                (res as DkInkassoQueryResult).Success = false;
+                res.ErrorMessage = GetAllMessageInfo(e);
+                res.Success = false;
             }
             finally
             {
@@ -254,7 +254,7 @@ namespace InkassoWrapperNS
         /// </summary>
         public IDkInkassoQueryResult AlterClaims(string input)
         {
-            IDkInkassoQueryResult res = new DkInkassoQueryResult();
+            DkInkassoQueryResult res = new DkInkassoQueryResult();
             try
             {
                 DkClaimList dkClaimList = Newtonsoft.Json.JsonConvert.DeserializeObject<DkClaimList>(input);
@@ -265,13 +265,13 @@ namespace InkassoWrapperNS
                 {
                     IOBSClient.Open();
                 }
-                (res as DkInkassoQueryResult).RequestResult = IOBSClient.AlterClaims(internalClaims);
-                (res as DkInkassoQueryResult).Success = true;
+                res.RequestResult = IOBSClient.AlterClaims(internalClaims);
+                res.Success = true;
             }
             catch (Exception e)
             {
-                (res as DkInkassoQueryResult).ErrorMessage = GetAllMessageInfo(e);
-                (res as DkInkassoQueryResult).Success = false;
+                res.ErrorMessage = GetAllMessageInfo(e);
+                res.Success = false;
             }
             finally
             {
@@ -285,7 +285,7 @@ namespace InkassoWrapperNS
         /// </summary>
         public IDkInkassoQueryResult CancelClaim(string input)
         {
-            IDkInkassoQueryResult res = new DkInkassoQueryResult();
+            DkInkassoQueryResult res = new DkInkassoQueryResult();
             try
             {
                 DkClaimKey claimKey = Newtonsoft.Json.JsonConvert.DeserializeObject<DkClaimKey>(input);
@@ -296,13 +296,13 @@ namespace InkassoWrapperNS
                 {
                     IOBSClient.Open();
                 }
-                (res as DkInkassoQueryResult).RequestResult = JsonConvert.SerializeObject(IOBSConverters.ConvertClaimOperationResultToDkClaimOperationResult(IOBSClient.CancelClaim(internalClaimKey)));
-                (res as DkInkassoQueryResult).Success = true;
+                res.RequestResult = JsonConvert.SerializeObject(IOBSConverters.ConvertClaimOperationResultToDkClaimOperationResult(IOBSClient.CancelClaim(internalClaimKey)));
+                res.Success = true;
             }
             catch (Exception e)
             {
-                (res as DkInkassoQueryResult).ErrorMessage = GetAllMessageInfo(e);
-                (res as DkInkassoQueryResult).Success = false;
+                res.ErrorMessage = GetAllMessageInfo(e);
+                res.Success = false;
             }
             finally
             {
@@ -317,7 +317,7 @@ namespace InkassoWrapperNS
         /// </summary>
         public IDkInkassoQueryResult CancelClaims(string input)
         {
-            IDkInkassoQueryResult res = new DkInkassoQueryResult();
+            DkInkassoQueryResult res = new DkInkassoQueryResult();
             try
             {
                 DkClaimKeyList claimKeyList = Newtonsoft.Json.JsonConvert.DeserializeObject<DkClaimKeyList>(input);
@@ -328,13 +328,13 @@ namespace InkassoWrapperNS
                 {
                     IOBSClient.Open();
                 }
-                (res as DkInkassoQueryResult).RequestResult = IOBSClient.CancelClaims(internalClaimKeys);
-                (res as DkInkassoQueryResult).Success = true;
+                res.RequestResult = IOBSClient.CancelClaims(internalClaimKeys);
+                res.Success = true;
             }
             catch (Exception e)
             {
-                (res as DkInkassoQueryResult).ErrorMessage = GetAllMessageInfo(e);
-                (res as DkInkassoQueryResult).Success = false;
+                res.ErrorMessage = GetAllMessageInfo(e);
+                res.Success = false;
             }
             finally
             {
@@ -349,20 +349,20 @@ namespace InkassoWrapperNS
         /// </summary>
         public IDkInkassoQueryResult GetClaimOperationResult(string input)
         {
-            IDkInkassoQueryResult res = new DkInkassoQueryResult();
+            DkInkassoQueryResult res = new DkInkassoQueryResult();
             try
             {
                 if (IOBSClient.State != CommunicationState.Opened)
                 {
                     IOBSClient.Open();
                 }
-                (res as DkInkassoQueryResult).RequestResult = JsonConvert.SerializeObject(IOBSConverters.ConvertClaimOperationResultToDkClaimOperationResult(IOBSClient.GetClaimOperationResult(input)));
-                (res as DkInkassoQueryResult).Success = true;
+                res.RequestResult = JsonConvert.SerializeObject(IOBSConverters.ConvertClaimOperationResultToDkClaimOperationResult(IOBSClient.GetClaimOperationResult(input)));
+                res.Success = true;
             }
             catch (Exception e)
             {
-                (res as DkInkassoQueryResult).ErrorMessage = GetAllMessageInfo(e);
-                (res as DkInkassoQueryResult).Success = false;
+                res.ErrorMessage = GetAllMessageInfo(e);
+                res.Success = false;
             }
             finally
             {
@@ -376,7 +376,7 @@ namespace InkassoWrapperNS
         /// </summary>
         public IDkInkassoQueryResult QueryClaim(string input)
         {
-            IDkInkassoQueryResult res = new DkInkassoQueryResult();
+            DkInkassoQueryResult res = new DkInkassoQueryResult();
             try
             {
                 DkClaimKey claimKey = Newtonsoft.Json.JsonConvert.DeserializeObject<DkClaimKey>(input);
@@ -387,13 +387,13 @@ namespace InkassoWrapperNS
                 {
                     IOBSClient.Open();
                 }
-                (res as DkInkassoQueryResult).RequestResult = JsonConvert.SerializeObject(IOBSConverters.ConvertClaimInfoToDkClaimInfo(IOBSClient.QueryClaim(internalClaimKey)));
-                (res as DkInkassoQueryResult).Success = true;
+                res.RequestResult = JsonConvert.SerializeObject(IOBSConverters.ConvertClaimInfoToDkClaimInfo(IOBSClient.QueryClaim(internalClaimKey)));
+                res.Success = true;
             }
             catch (Exception e)
             {
-                (res as DkInkassoQueryResult).ErrorMessage = GetAllMessageInfo(e);
-                (res as DkInkassoQueryResult).Success = false;
+                res.ErrorMessage = GetAllMessageInfo(e);
+                res.Success = false;
             }
             finally
             {
@@ -407,7 +407,7 @@ namespace InkassoWrapperNS
         /// </summary>
         public IDkInkassoQueryResult QueryClaims(string input)
         {
-            IDkInkassoQueryResult res = new DkInkassoQueryResult();
+            DkInkassoQueryResult res = new DkInkassoQueryResult();
             try
             {
                 DkClaimsQuery query = Newtonsoft.Json.JsonConvert.DeserializeObject<DkClaimsQuery>(input);
@@ -418,13 +418,13 @@ namespace InkassoWrapperNS
                 {
                     IOBSClient.Open();
                 }
-                (res as DkInkassoQueryResult).RequestResult = JsonConvert.SerializeObject(IOBSConverters.ConvertQueryClaimsResultToDkQueryClaimsResult(IOBSClient.QueryClaims(internalClaimsQuery)));
-                (res as DkInkassoQueryResult).Success = true;
+                res.RequestResult = JsonConvert.SerializeObject(IOBSConverters.ConvertQueryClaimsResultToDkQueryClaimsResult(IOBSClient.QueryClaims(internalClaimsQuery)));
+                res.Success = true;
             }
             catch (Exception e)
             {
-                (res as DkInkassoQueryResult).ErrorMessage = GetAllMessageInfo(e);
-                (res as DkInkassoQueryResult).Success = false;
+                res.ErrorMessage = GetAllMessageInfo(e);
+                res.Success = false;
             }
             finally
             {
@@ -439,7 +439,7 @@ namespace InkassoWrapperNS
         /// </summary>
         public IDkInkassoQueryResult QueryPayments(string input)
         {
-            IDkInkassoQueryResult res = new DkInkassoQueryResult();
+            DkInkassoQueryResult res = new DkInkassoQueryResult();
             try
             {
                 DkPaymentsQuery query = Newtonsoft.Json.JsonConvert.DeserializeObject<DkPaymentsQuery>(input);
@@ -450,13 +450,13 @@ namespace InkassoWrapperNS
                 {
                     IOBSClient.Open();
                 }
-                (res as DkInkassoQueryResult).RequestResult = JsonConvert.SerializeObject(IOBSConverters.ConvertQueryPaymentsResultToDkQueryPaymentsResult(IOBSClient.QueryPayments(internalPaymentsQuery)), Newtonsoft.Json.Formatting.Indented);
-                (res as DkInkassoQueryResult).Success = true;
+                res.RequestResult = JsonConvert.SerializeObject(IOBSConverters.ConvertQueryPaymentsResultToDkQueryPaymentsResult(IOBSClient.QueryPayments(internalPaymentsQuery)), Newtonsoft.Json.Formatting.Indented);
+                res.Success = true;
             }
             catch (Exception e)
             {
-                (res as DkInkassoQueryResult).ErrorMessage = GetAllMessageInfo(e);
-                (res as DkInkassoQueryResult).Success = false;
+                res.ErrorMessage = GetAllMessageInfo(e);
+                res.Success = false;
             }
             finally
             {
@@ -479,7 +479,7 @@ namespace InkassoWrapperNS
         /// </summary>
         public IDkInkassoQueryResult AddCommentToClaim(string input)
         {
-            IDkInkassoQueryResult res = new DkInkassoQueryResult();
+            DkInkassoQueryResult res = new DkInkassoQueryResult();
             try
             {
                 // Key is converted through the basic-service converter, because this call goes to
@@ -493,13 +493,13 @@ namespace InkassoWrapperNS
                     BasicClient.Open();
                 }
                 BasicClient.AddCommentToClaim(claimkey, commentInput.Comment);
-                (res as DkInkassoQueryResult).RequestResult = null;
-                (res as DkInkassoQueryResult).Success = true;
+                res.RequestResult = null;
+                res.Success = true;
             }
             catch (Exception e)
             {
-                (res as DkInkassoQueryResult).ErrorMessage = GetAllMessageInfo(e);
-                (res as DkInkassoQueryResult).Success = false;
+                res.ErrorMessage = GetAllMessageInfo(e);
+                res.Success = false;
             }
             finally
             {
@@ -514,7 +514,7 @@ namespace InkassoWrapperNS
         /// </summary>
         public IDkInkassoQueryResult AddCommentToClient(string input)
         {
-            IDkInkassoQueryResult res = new DkInkassoQueryResult();
+            DkInkassoQueryResult res = new DkInkassoQueryResult();
             try
             {
                 DkAddCommentToClientInput commentInput = Newtonsoft.Json.JsonConvert.DeserializeObject<DkAddCommentToClientInput>(input);
@@ -524,13 +524,13 @@ namespace InkassoWrapperNS
                     BasicClient.Open();
                 }
                 BasicClient.AddCommentToClient(commentInput.ClaimantId, commentInput.ClientId, commentInput.Comment);
-                (res as DkInkassoQueryResult).RequestResult = null;
-                (res as DkInkassoQueryResult).Success = true;
+                res.RequestResult = null;
+                res.Success = true;
             }
             catch (Exception e)
             {
-                (res as DkInkassoQueryResult).ErrorMessage = GetAllMessageInfo(e);
-                (res as DkInkassoQueryResult).Success = false;
+                res.ErrorMessage = GetAllMessageInfo(e);
+                res.Success = false;
             }
             finally
             {
@@ -545,7 +545,7 @@ namespace InkassoWrapperNS
         /// </summary>
         public IDkInkassoQueryResult AddFinalPayment(string input)
         {
-            IDkInkassoQueryResult res = new DkInkassoQueryResult();
+            DkInkassoQueryResult res = new DkInkassoQueryResult();
             try
             {
                 DkAddPaymentInput paymentInput = Newtonsoft.Json.JsonConvert.DeserializeObject<DkAddPaymentInput>(input);
@@ -556,13 +556,13 @@ namespace InkassoWrapperNS
                 {
                     BasicClient.Open();
                 }
-                (res as DkInkassoQueryResult).RequestResult = JsonConvert.SerializeObject(BasicConverters.ConvertInkassoServiceAddPaymentResultToDkInkassoServiceAddPaymentResult(BasicClient.AddFinalPayment(claimkey, Convert.ToDecimal(paymentInput.Amount), Convert.ToDecimal(paymentInput.SplitCoef))));
-                (res as DkInkassoQueryResult).Success = true;
+                res.RequestResult = JsonConvert.SerializeObject(BasicConverters.ConvertInkassoServiceAddPaymentResultToDkInkassoServiceAddPaymentResult(BasicClient.AddFinalPayment(claimkey, Convert.ToDecimal(paymentInput.Amount), Convert.ToDecimal(paymentInput.SplitCoef))));
+                res.Success = true;
             }
             catch (Exception e)
             {
-                (res as DkInkassoQueryResult).ErrorMessage = GetAllMessageInfo(e);
-                (res as DkInkassoQueryResult).Success = false;
+                res.ErrorMessage = GetAllMessageInfo(e);
+                res.Success = false;
             }
             finally
             {
@@ -576,7 +576,7 @@ namespace InkassoWrapperNS
         /// </summary>
         public IDkInkassoQueryResult AddPayment(string input)
         {
-            IDkInkassoQueryResult res = new DkInkassoQueryResult();
+            DkInkassoQueryResult res = new DkInkassoQueryResult();
             try
             {
                 DkAddPaymentInput paymentInput = Newtonsoft.Json.JsonConvert.DeserializeObject<DkAddPaymentInput>(input);
@@ -587,13 +587,13 @@ namespace InkassoWrapperNS
                 {
                     BasicClient.Open();
                 }
-                (res as DkInkassoQueryResult).RequestResult = JsonConvert.SerializeObject(BasicConverters.ConvertInkassoServiceAddPaymentResultToDkInkassoServiceAddPaymentResult(BasicClient.AddPayment(claimkey, Convert.ToDecimal(paymentInput.Amount), Convert.ToDecimal(paymentInput.SplitCoef))));
-                (res as DkInkassoQueryResult).Success = true;
+                res.RequestResult = JsonConvert.SerializeObject(BasicConverters.ConvertInkassoServiceAddPaymentResultToDkInkassoServiceAddPaymentResult(BasicClient.AddPayment(claimkey, Convert.ToDecimal(paymentInput.Amount), Convert.ToDecimal(paymentInput.SplitCoef))));
+                res.Success = true;
             }
             catch (Exception e)
             {
-                (res as DkInkassoQueryResult).ErrorMessage = GetAllMessageInfo(e);
-                (res as DkInkassoQueryResult).Success = false;
+                res.ErrorMessage = GetAllMessageInfo(e);
+                res.Success = false;
             }
             finally
             {
@@ -608,20 +608,20 @@ namespace InkassoWrapperNS
         /// </summary>
         public IDkInkassoQueryResult GetAddPaymentResult(string input)
         {
-            IDkInkassoQueryResult res = new DkInkassoQueryResult();
+            DkInkassoQueryResult res = new DkInkassoQueryResult();
             try
             {
                 if (BasicClient.State != CommunicationState.Opened)
                 {
                     BasicClient.Open();
                 }
-                (res as DkInkassoQueryResult).RequestResult = JsonConvert.SerializeObject(BasicConverters.ConvertInkassoServiceAddPaymentResultToDkInkassoServiceAddPaymentResult(BasicClient.GetAddPaymentResult(Convert.ToInt64(input))));
-                (res as DkInkassoQueryResult).Success = true;
+                res.RequestResult = JsonConvert.SerializeObject(BasicConverters.ConvertInkassoServiceAddPaymentResultToDkInkassoServiceAddPaymentResult(BasicClient.GetAddPaymentResult(Convert.ToInt64(input))));
+                res.Success = true;
             }
             catch (Exception e)
             {
-                (res as DkInkassoQueryResult).ErrorMessage = GetAllMessageInfo(e);
-                (res as DkInkassoQueryResult).Success = false;
+                res.ErrorMessage = GetAllMessageInfo(e);
+                res.Success = false;
             }
             finally
             {
@@ -635,7 +635,7 @@ namespace InkassoWrapperNS
         /// </summary>
         public IDkInkassoQueryResult GetClaimHistory(string input)
         {
-            IDkInkassoQueryResult res = new DkInkassoQueryResult();
+            DkInkassoQueryResult res = new DkInkassoQueryResult();
             try
             {
                 JSONTypes.DkClaimKey paymentInput = Newtonsoft.Json.JsonConvert.DeserializeObject<JSONTypes.DkClaimKey>(input);
@@ -646,13 +646,13 @@ namespace InkassoWrapperNS
                 {
                     BasicClient.Open();
                 }
-                (res as DkInkassoQueryResult).RequestResult = JsonConvert.SerializeObject(BasicConverters.ConvertInkassoServiceQueryClaimHistoryResultArrayToDkInkassoServiceQueryClaimHistoryResultList(BasicClient.GetClaimHistory(claimkey)));
-                (res as DkInkassoQueryResult).Success = true;
+                res.RequestResult = JsonConvert.SerializeObject(BasicConverters.ConvertInkassoServiceQueryClaimHistoryResultArrayToDkInkassoServiceQueryClaimHistoryResultList(BasicClient.GetClaimHistory(claimkey)));
+                res.Success = true;
             }
             catch (Exception e)
             {
-                (res as DkInkassoQueryResult).ErrorMessage = GetAllMessageInfo(e);
-                (res as DkInkassoQueryResult).Success = false;
+                res.ErrorMessage = GetAllMessageInfo(e);
+                res.Success = false;
             }
             finally
             {
@@ -667,20 +667,20 @@ namespace InkassoWrapperNS
         /// </summary>
         public IDkInkassoQueryResult GetBasicClaimOperationResult(string input)
         {
-            IDkInkassoQueryResult res = new DkInkassoQueryResult();
+            DkInkassoQueryResult res = new DkInkassoQueryResult();
             try
             {
                 if (BasicClient.State != CommunicationState.Opened)
                 {
                     BasicClient.Open();
                 }
-                (res as DkInkassoQueryResult).RequestResult = JsonConvert.SerializeObject(BasicConverters.ConvertInkassoServiceClaimResultToDkBasicInkassoServiceClaimResult(BasicClient.GetClaimOperationResult(Convert.ToInt64(input))));
-                (res as DkInkassoQueryResult).Success = true;
+                res.RequestResult = JsonConvert.SerializeObject(BasicConverters.ConvertInkassoServiceClaimResultToDkBasicInkassoServiceClaimResult(BasicClient.GetClaimOperationResult(Convert.ToInt64(input))));
+                res.Success = true;
             }
             catch (Exception e)
             {
-                (res as DkInkassoQueryResult).ErrorMessage = GetAllMessageInfo(e);
-                (res as DkInkassoQueryResult).Success = false;
+                res.ErrorMessage = GetAllMessageInfo(e);
+                res.Success = false;
             }
             finally
             {
@@ -696,7 +696,7 @@ namespace InkassoWrapperNS
         /// </summary>
         public IDkInkassoQueryResult GetPostponeDate(string input)
         {
-            IDkInkassoQueryResult res = new DkInkassoQueryResult();
+            DkInkassoQueryResult res = new DkInkassoQueryResult();
             try
             {
                 JSONTypes.DkClaimKey paymentInput = Newtonsoft.Json.JsonConvert.DeserializeObject<JSONTypes.DkClaimKey>(input);
@@ -714,18 +714,18 @@ namespace InkassoWrapperNS
                 // depends on the machine running this code.
                 if (returnValue.HasValue)
                 {
-                    (res as DkInkassoQueryResult).RequestResult = returnValue.ToString();
+                    res.RequestResult = returnValue.ToString();
                 }
                 else
                 {
-                    (res as DkInkassoQueryResult).RequestResult = "";
+                    res.RequestResult = "";
                 }
-                (res as DkInkassoQueryResult).Success = true;
+                res.Success = true;
             }
             catch (Exception e)
             {
-                (res as DkInkassoQueryResult).ErrorMessage = GetAllMessageInfo(e);
-                (res as DkInkassoQueryResult).Success = false;
+                res.ErrorMessage = GetAllMessageInfo(e);
+                res.Success = false;
             }
             finally
             {
@@ -742,20 +742,20 @@ namespace InkassoWrapperNS
         /// </summary>
         public IDkInkassoQueryResult GetReturnClaimResult(string input)
         {
-            IDkInkassoQueryResult res = new DkInkassoQueryResult();
+            DkInkassoQueryResult res = new DkInkassoQueryResult();
             try
             {
                 if (BasicClient.State != CommunicationState.Opened)
                 {
                     BasicClient.Open();
                 }
-                (res as DkInkassoQueryResult).RequestResult = JsonConvert.SerializeObject(BasicConverters.ConvertInkassoServiceReturnClaimResultToDkInkassoServiceReturnClaimResult(BasicClient.GetReturnClaimResult(Convert.ToInt64(input))));
-                (res as DkInkassoQueryResult).Success = true;
+                res.RequestResult = JsonConvert.SerializeObject(BasicConverters.ConvertInkassoServiceReturnClaimResultToDkInkassoServiceReturnClaimResult(BasicClient.GetReturnClaimResult(Convert.ToInt64(input))));
+                res.Success = true;
             }
             catch (Exception e)
             {
-                (res as DkInkassoQueryResult).ErrorMessage = GetAllMessageInfo(e);
-                (res as DkInkassoQueryResult).Success = false;
+                res.ErrorMessage = GetAllMessageInfo(e);
+                res.Success = false;
             }
             finally
             {
@@ -770,7 +770,7 @@ namespace InkassoWrapperNS
         /// </summary>
         public IDkInkassoQueryResult QueryPaymentPlans(string input)
         {
-            IDkInkassoQueryResult res = new DkInkassoQueryResult();
+            DkInkassoQueryResult res = new DkInkassoQueryResult();
             try
             {
                 DkQueryPaymentPlanRequest request = Newtonsoft.Json.JsonConvert.DeserializeObject<DkQueryPaymentPlanRequest>(input);
@@ -780,14 +780,14 @@ namespace InkassoWrapperNS
                     BasicClient.Open();
                 }
 
-                (res as DkInkassoQueryResult).RequestResult = JsonConvert.SerializeObject(BasicConverters.ConvertPaymentPlanRequestResultToDkPaymentPlanRequestResult(BasicClient.QueryPaymentPlans(internalQuery)));
-                (res as DkInkassoQueryResult).Success = true;
+                res.RequestResult = JsonConvert.SerializeObject(BasicConverters.ConvertPaymentPlanRequestResultToDkPaymentPlanRequestResult(BasicClient.QueryPaymentPlans(internalQuery)));
+                res.Success = true;
 
             }
             catch (Exception e)
             {
-                (res as DkInkassoQueryResult).ErrorMessage = GetAllMessageInfo(e);
-                (res as DkInkassoQueryResult).Success = false;
+                res.ErrorMessage = GetAllMessageInfo(e);
+                res.Success = false;
             }
             finally
             {
@@ -802,20 +802,20 @@ namespace InkassoWrapperNS
         /// </summary>
         public IDkInkassoQueryResult QueryPostponeDate()
         {
-            IDkInkassoQueryResult res = new DkInkassoQueryResult();
+            DkInkassoQueryResult res = new DkInkassoQueryResult();
             try
             {
                 if (BasicClient.State != CommunicationState.Opened)
                 {
                     BasicClient.Open();
                 }
-                (res as DkInkassoQueryResult).RequestResult = JsonConvert.SerializeObject(BasicConverters.ConvertInkassoServiceQueryPostponeResultArrayToDkInkassoServiceQueryPostponeResultList(BasicClient.QueryPostponeDate()));
-                (res as DkInkassoQueryResult).Success = true;
+                res.RequestResult = JsonConvert.SerializeObject(BasicConverters.ConvertInkassoServiceQueryPostponeResultArrayToDkInkassoServiceQueryPostponeResultList(BasicClient.QueryPostponeDate()));
+                res.Success = true;
             }
             catch (Exception e)
             {
-                (res as DkInkassoQueryResult).ErrorMessage = GetAllMessageInfo(e);
-                (res as DkInkassoQueryResult).Success = false;
+                res.ErrorMessage = GetAllMessageInfo(e);
+                res.Success = false;
             }
             finally
             {
@@ -830,7 +830,7 @@ namespace InkassoWrapperNS
         /// </summary>
         public IDkInkassoQueryResult ReturnClaim(string input)
         {
-            IDkInkassoQueryResult res = new DkInkassoQueryResult();
+            DkInkassoQueryResult res = new DkInkassoQueryResult();
             try
             {
                 JSONTypes.DkClaimKey paymentInput = Newtonsoft.Json.JsonConvert.DeserializeObject<JSONTypes.DkClaimKey>(input);
@@ -841,13 +841,13 @@ namespace InkassoWrapperNS
                 {
                     BasicClient.Open();
                 }
-                (res as DkInkassoQueryResult).RequestResult = JsonConvert.SerializeObject(BasicConverters.ConvertInkassoServiceReturnClaimResultToDkInkassoServiceReturnClaimResult(BasicClient.ReturnClaim(claimkey)));
-                (res as DkInkassoQueryResult).Success = true;
+                res.RequestResult = JsonConvert.SerializeObject(BasicConverters.ConvertInkassoServiceReturnClaimResultToDkInkassoServiceReturnClaimResult(BasicClient.ReturnClaim(claimkey)));
+                res.Success = true;
             }
             catch (Exception e)
             {
-                (res as DkInkassoQueryResult).ErrorMessage = GetAllMessageInfo(e);
-                (res as DkInkassoQueryResult).Success = false;
+                res.ErrorMessage = GetAllMessageInfo(e);
+                res.Success = false;
             }
             finally
             {
@@ -862,7 +862,7 @@ namespace InkassoWrapperNS
         /// </summary>
         public IDkInkassoQueryResult SetPostponeDate(string input)
         {
-            IDkInkassoQueryResult res = new DkInkassoQueryResult();
+            DkInkassoQueryResult res = new DkInkassoQueryResult();
             try
             {
                 JSONTypes.DkSetPostponeDateRecord paymentInput = Newtonsoft.Json.JsonConvert.DeserializeObject<JSONTypes.DkSetPostponeDateRecord>(input);
@@ -874,13 +874,13 @@ namespace InkassoWrapperNS
                     BasicClient.Open();
                 }
                 BasicClient.SetPostponeDate(setPostponeDateRecord);
-                (res as DkInkassoQueryResult).RequestResult = null;
-                (res as DkInkassoQueryResult).Success = true;
+                res.RequestResult = null;
+                res.Success = true;
             }
             catch (Exception e)
             {
-                (res as DkInkassoQueryResult).ErrorMessage = GetAllMessageInfo(e);
-                (res as DkInkassoQueryResult).Success = false;
+                res.ErrorMessage = GetAllMessageInfo(e);
+                res.Success = false;
             }
             finally
             {
@@ -895,7 +895,7 @@ namespace InkassoWrapperNS
         /// </summary>
         public IDkInkassoQueryResult StartCollection(string input)
         {
-            IDkInkassoQueryResult res = new DkInkassoQueryResult();
+            DkInkassoQueryResult res = new DkInkassoQueryResult();
             try
             {
                 JSONTypes.DkClaimKey paymentInput = Newtonsoft.Json.JsonConvert.DeserializeObject<JSONTypes.DkClaimKey>(input);
@@ -907,13 +907,13 @@ namespace InkassoWrapperNS
                     BasicClient.Open();
                 }
                 BasicClient.StartCollection(claimkey);
-                (res as DkInkassoQueryResult).RequestResult = null;
-                (res as DkInkassoQueryResult).Success = true;
+                res.RequestResult = null;
+                res.Success = true;
             }
             catch (Exception e)
             {
-                (res as DkInkassoQueryResult).ErrorMessage = GetAllMessageInfo(e);
-                (res as DkInkassoQueryResult).Success = false;
+                res.ErrorMessage = GetAllMessageInfo(e);
+                res.Success = false;
             }
             finally
             {
@@ -928,7 +928,7 @@ namespace InkassoWrapperNS
         /// </summary>
         public IDkInkassoQueryResult StopCollection(string input)
         {
-            IDkInkassoQueryResult res = new DkInkassoQueryResult();
+            DkInkassoQueryResult res = new DkInkassoQueryResult();
             try
             {
                 JSONTypes.DkClaimKey paymentInput = Newtonsoft.Json.JsonConvert.DeserializeObject<JSONTypes.DkClaimKey>(input);
@@ -940,13 +940,13 @@ namespace InkassoWrapperNS
                     BasicClient.Open();
                 }
                 BasicClient.StopCollection(claimkey);
-                (res as DkInkassoQueryResult).RequestResult = null;
-                (res as DkInkassoQueryResult).Success = true;
+                res.RequestResult = null;
+                res.Success = true;
             }
             catch (Exception e)
             {
-                (res as DkInkassoQueryResult).ErrorMessage = GetAllMessageInfo(e);
-                (res as DkInkassoQueryResult).Success = false;
+                res.ErrorMessage = GetAllMessageInfo(e);
+                res.Success = false;
             }
             finally
             {
