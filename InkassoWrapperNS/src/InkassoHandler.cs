@@ -638,9 +638,9 @@ namespace InkassoWrapperNS
             DkInkassoQueryResult res = new DkInkassoQueryResult();
             try
             {
-                JSONTypes.DkClaimKey paymentInput = Newtonsoft.Json.JsonConvert.DeserializeObject<JSONTypes.DkClaimKey>(input);
+                JSONTypes.DkClaimKey keyInput = Newtonsoft.Json.JsonConvert.DeserializeObject<JSONTypes.DkClaimKey>(input);
 
-                serv.inkasso.basic.BankClaimKey claimkey = BasicConverters.ConvertDkClaimKeyToBankClaimKey(paymentInput);
+                serv.inkasso.basic.BankClaimKey claimkey = BasicConverters.ConvertDkClaimKeyToBankClaimKey(keyInput);
 
                 if (BasicClient.State != CommunicationState.Opened)
                 {
@@ -699,9 +699,9 @@ namespace InkassoWrapperNS
             DkInkassoQueryResult res = new DkInkassoQueryResult();
             try
             {
-                JSONTypes.DkClaimKey paymentInput = Newtonsoft.Json.JsonConvert.DeserializeObject<JSONTypes.DkClaimKey>(input);
+                JSONTypes.DkClaimKey keyInput = Newtonsoft.Json.JsonConvert.DeserializeObject<JSONTypes.DkClaimKey>(input);
 
-                serv.inkasso.basic.BankClaimKey claimkey = BasicConverters.ConvertDkClaimKeyToBankClaimKey(paymentInput);
+                serv.inkasso.basic.BankClaimKey claimkey = BasicConverters.ConvertDkClaimKeyToBankClaimKey(keyInput);
 
                 if (BasicClient.State != CommunicationState.Opened)
                 {
@@ -833,9 +833,9 @@ namespace InkassoWrapperNS
             DkInkassoQueryResult res = new DkInkassoQueryResult();
             try
             {
-                JSONTypes.DkClaimKey paymentInput = Newtonsoft.Json.JsonConvert.DeserializeObject<JSONTypes.DkClaimKey>(input);
+                JSONTypes.DkClaimKey keyInput = Newtonsoft.Json.JsonConvert.DeserializeObject<JSONTypes.DkClaimKey>(input);
 
-                serv.inkasso.basic.BankClaimKey claimkey = BasicConverters.ConvertDkClaimKeyToBankClaimKey(paymentInput);
+                serv.inkasso.basic.BankClaimKey claimkey = BasicConverters.ConvertDkClaimKeyToBankClaimKey(keyInput);
 
                 if (BasicClient.State != CommunicationState.Opened)
                 {
@@ -865,9 +865,9 @@ namespace InkassoWrapperNS
             DkInkassoQueryResult res = new DkInkassoQueryResult();
             try
             {
-                JSONTypes.DkSetPostponeDateRecord paymentInput = Newtonsoft.Json.JsonConvert.DeserializeObject<JSONTypes.DkSetPostponeDateRecord>(input);
+                JSONTypes.DkSetPostponeDateRecord postponeDateInput = Newtonsoft.Json.JsonConvert.DeserializeObject<JSONTypes.DkSetPostponeDateRecord>(input);
 
-                serv.inkasso.basic.SetPostponeDateRecord setPostponeDateRecord = BasicConverters.ConvertDkSetPostponeDateRecordToSetPostponeDateRecord(paymentInput);
+                serv.inkasso.basic.SetPostponeDateRecord setPostponeDateRecord = BasicConverters.ConvertDkSetPostponeDateRecordToSetPostponeDateRecord(postponeDateInput);
 
                 if (BasicClient.State != CommunicationState.Opened)
                 {
@@ -898,9 +898,9 @@ namespace InkassoWrapperNS
             DkInkassoQueryResult res = new DkInkassoQueryResult();
             try
             {
-                JSONTypes.DkClaimKey paymentInput = Newtonsoft.Json.JsonConvert.DeserializeObject<JSONTypes.DkClaimKey>(input);
+                JSONTypes.DkClaimKey keyInput = Newtonsoft.Json.JsonConvert.DeserializeObject<JSONTypes.DkClaimKey>(input);
 
-                serv.inkasso.basic.BankClaimKey claimkey = BasicConverters.ConvertDkClaimKeyToBankClaimKey(paymentInput);
+                serv.inkasso.basic.BankClaimKey claimkey = BasicConverters.ConvertDkClaimKeyToBankClaimKey(keyInput);
 
                 if (BasicClient.State != CommunicationState.Opened)
                 {
@@ -931,9 +931,9 @@ namespace InkassoWrapperNS
             DkInkassoQueryResult res = new DkInkassoQueryResult();
             try
             {
-                JSONTypes.DkClaimKey paymentInput = Newtonsoft.Json.JsonConvert.DeserializeObject<JSONTypes.DkClaimKey>(input);
+                JSONTypes.DkClaimKey keyInput = Newtonsoft.Json.JsonConvert.DeserializeObject<JSONTypes.DkClaimKey>(input);
 
-                serv.inkasso.basic.BankClaimKey claimkey = BasicConverters.ConvertDkClaimKeyToBankClaimKey(paymentInput);
+                serv.inkasso.basic.BankClaimKey claimkey = BasicConverters.ConvertDkClaimKeyToBankClaimKey(keyInput);
 
                 if (BasicClient.State != CommunicationState.Opened)
                 {
