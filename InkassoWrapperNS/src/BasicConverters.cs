@@ -347,17 +347,14 @@ namespace InkassoWrapperNS
                 retval = new List<JSONTypes.DkInkassoServicePaymentError>();
                 foreach (var item in input)
                 {
-                    // This overload takes InkassoServicePaymentError. The
-                    // InkassoServicePaymentSuccess overload of the same name is picked by argument
-                    // type.
-                    retval.Add(ConvertClaimErrorToDkClaimError(item));
+                    retval.Add(ConvertInkassoServicePaymentErrorToDkInkassoServicePaymentError(item));
                 }
             }
 
             return retval;
         }
 
-        private static JSONTypes.DkInkassoServicePaymentError ConvertClaimErrorToDkClaimError(InkassoServicePaymentError input)
+        private static JSONTypes.DkInkassoServicePaymentError ConvertInkassoServicePaymentErrorToDkInkassoServicePaymentError(InkassoServicePaymentError input)
         {
             JSONTypes.DkInkassoServicePaymentError retval = null;
 
@@ -425,15 +422,14 @@ namespace InkassoWrapperNS
                 retval = new List<JSONTypes.DkInkassoServicePaymentSuccess>();
                 foreach (var item in input)
                 {
-                    // Picks the InkassoServicePaymentSuccess overload by the type of item.
-                    retval.Add(ConvertClaimErrorToDkClaimError(item));
+                    retval.Add(ConvertInkassoServicePaymentSuccessToDkInkassoServicePaymentSuccess(item));
                 }
             }
 
             return retval;
         }
 
-        private static JSONTypes.DkInkassoServicePaymentSuccess ConvertClaimErrorToDkClaimError(InkassoServicePaymentSuccess input)
+        private static JSONTypes.DkInkassoServicePaymentSuccess ConvertInkassoServicePaymentSuccessToDkInkassoServicePaymentSuccess(InkassoServicePaymentSuccess input)
         {
             JSONTypes.DkInkassoServicePaymentSuccess retval = null;
 
