@@ -283,7 +283,7 @@ namespace InkassoWrapperNS
                 // present.
                 retval = new JSONTypes.DkBasicInkassoServiceBankClaimModOpSuccess { ClaimId = "", Key = ConvertBankClaimKeyToDkClaimKey(input.Key), ReceivedPrintInformation = ConvertBankPrintInformationToString(input.ReceivedPrintInformation) };
                     
-                if (input.ClaimId != null && input.ClaimId != null)
+                if (input.ClaimId != null)
                     retval.ClaimId = input.ClaimId.Value.ToString();
             }
 
@@ -542,13 +542,13 @@ namespace InkassoWrapperNS
                 // so absent amounts stay null in the output, not "".
                 retval = new JSONTypes.DkPaymentWS();
 
-                if (input.CapitalInterestTax != null && input.CapitalInterestTax != null)
+                if (input.CapitalInterestTax != null)
                     retval.CapitalInterestTax = input.CapitalInterestTax.Value.ToString();
 
                 if (input.InstallmentId != null)
                     retval.InstallmentId = input.InstallmentId.ToString();
 
-                if (input.PaidAmount != null && input.PaidAmount != null)
+                if (input.PaidAmount != null)
                     retval.PaidAmount = input.PaidAmount.Value.ToString();
 
                 retval.TransactionDate = input.TransactionDate.ToString();
