@@ -1071,7 +1071,7 @@ namespace InkassoWrapperNS
                 returnValue = new JSONTypes.DkDefaultInterest()
                 {
                     Percentage4 = input.Percentage4.ToString(),
-                    Rule = ConvertClaimStatusToString(input.Rule),
+                    Rule = ConvertDefaultInterestRuleToString(input.Rule),
                     SpecialCode = input.SpecialCode
                 };
             }
@@ -1080,10 +1080,10 @@ namespace InkassoWrapperNS
         }
 
         /// <summary>
-        /// This overload turns a DefaultInterestRule into its name. Null or unlisted values give
+        /// Turns a DefaultInterestRule into its name. Null or unlisted values give
         /// "".
         /// </summary>
-        private static String ConvertClaimStatusToString(DefaultInterestRule? input)
+        private static String ConvertDefaultInterestRuleToString(DefaultInterestRule? input)
         {
             if (input == null)
                 return "";
