@@ -804,16 +804,13 @@ namespace InkassoWrapperNS
             {
                 returnValue = new JSONTypes.DkQueryPaymentsResult();
                 
-                if (input != null)
+                if (input.Payments != null)
                 {
-                    if (input.Payments != null)
-                    {
-                        returnValue.Payments = new List<JSONTypes.DkPayment>();
+                    returnValue.Payments = new List<JSONTypes.DkPayment>();
 
-                        foreach (Payment payment in input.Payments)
-                        {
-                            returnValue.Payments.Add(ConvertPaymentToDkPayment(payment));
-                        }
+                    foreach (Payment payment in input.Payments)
+                    {
+                        returnValue.Payments.Add(ConvertPaymentToDkPayment(payment));
                     }
                 }
 
