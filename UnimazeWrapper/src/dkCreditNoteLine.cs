@@ -86,8 +86,8 @@ namespace UnimazeWrapper
         {
             if (TaxTotalList != null)
             {
-                // Check if list is same size or larger than index
-                if ((index < TaxTotalList.Count) && ((index >= 0)))
+                // Check that index lies within the list
+                if (index < TaxTotalList.Count && index >= 0)
                     return TaxTotalList[index];
             }
             return null;
